@@ -54,15 +54,15 @@ public class PaymentGateway_TestBRADENO : BasePageUI, IRequiresSessionState
                 // Missing query keys leave the field at its markup default, so a partial address
                 // still shows the page.
                 if (Request.QueryString["BROKERCODE"] != null)
-                    BROKERCODE.Value = Request.QueryString["BROKERCODE"].ToString();
+                    BROKERCODE.Value = Request.QueryString["BROKERCODE"];
                 if (Request.QueryString["BROKER_REFNO"] != null)
-                    BROKER_REFNO.Value = Request.QueryString["BROKER_REFNO"].ToString();
+                    BROKER_REFNO.Value = Request.QueryString["BROKER_REFNO"];
                 if (Request.QueryString["TXNAMT"] != null)
-                    TXNAMT.Value = Request.QueryString["TXNAMT"].ToString();
+                    TXNAMT.Value = Request.QueryString["TXNAMT"];
                 if (Request.QueryString["DATE"] != null)
-                    DATE.Value = Request.QueryString["DATE"].ToString();
+                    DATE.Value = Request.QueryString["DATE"];
                 if (Request.QueryString["ACCTNO"] != null)
-                    ACCTNO.Value = Request.QueryString["ACCTNO"].ToString();
+                    ACCTNO.Value = Request.QueryString["ACCTNO"];
 
                 // Bank reference is "BRADENO#" plus local time to the second, upper-cased so the
                 // month reads e.g. "05MAR2024143012". Two loads in the same second get the same
